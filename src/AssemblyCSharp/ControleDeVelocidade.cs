@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace AssemblyCSharp
+{
+	/// <summary>
+	/// Has no members beyond an empty constructor.
+	/// </summary>
+	public class ControleDeVelocidade
+	{
+		public ControleDeVelocidade ()
+		{
+		}
+	}
+}
