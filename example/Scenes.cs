@@ -9,14 +9,15 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public static class Scenes
 {
-    /// <summary>Registers the three scenes and loads the one named.</summary>
-    public static void Load(string name)
+    static Scenes()
     {
         SceneManager.Register("Menu", BuildMenu);
         SceneManager.Register("Default", BuildDefault);
         SceneManager.Register("GameOver", BuildGameOver);
-        SceneManager.LoadScene(name);
     }
+
+    /// <summary>Loads the scene named, between frames: at once.</summary>
+    public static void Load(string name) => SceneManager.LoadScene(name);
 
     public static void Wait(int frames)
     {

@@ -136,7 +136,7 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
         {
             hit = new RaycastHit();
-            foreach (var box in SceneManager.objects.Select(o => o.GetComponent<BoxCollider>()).Where(box => box != null))
+            foreach (var box in SceneManager.Components<BoxCollider>())
             {
                 float distance = box.Distance(ray);
                 if (distance <= maxDistance)
@@ -155,7 +155,7 @@ namespace UnityEngine
         public float orthographicSize = 5;
 
         /// <summary>The scene's first camera.</summary>
-        public static Camera main => SceneManager.objects.Select(o => o.GetComponent<Camera>()).FirstOrDefault(camera => camera != null);
+        public static Camera main => SceneManager.Components<Camera>().FirstOrDefault();
 
         /// <summary>A ray along +z through the world point under the pixel.</summary>
         public Ray ScreenPointToRay(Vector3 pixel)
@@ -281,6 +281,9 @@ namespace UnityEngine.SceneManagement
         }
 
         public static Scene GetActiveScene() => active;
+
+        /// <summary>The scene's components of this type, object by object.</summary>
+        internal static IEnumerable<T> Components<T>() where T : Component => objects.Select(o => o.GetComponent<T>()).Where(component => component != null);
 
         /// <summary>The old scene's objects go and the new scene's builder makes its own.</summary>
         internal static void LoadPending()
