@@ -16,12 +16,9 @@ public class Agua_DefLev : MonoBehaviour
     void Start()
     {
         Run = true;
-        // Static speed survives scene reloads, so the default 3.75 is set only while it is still
-        // zero.
-        if (Velocidade == 0f)
-        {
-            Velocidade = 3.75f;
-        }
+        // Static speed survives scene reloads, so the default 3.75 is set on every start to undo
+        // the last round's speed-ups.
+        Velocidade = 3.75f;
     }
 
     // Update is called once per frame

@@ -245,7 +245,7 @@ public class JobTests
     }
 
     [Fact]
-    public void TheFirstSpeedUpComesAtTheFifthPoint()
+    public void TheFirstSpeedUpComesAtTheFifthPointAndTheNextRoundStartsTheWaterAtItsDefault()
     {
         Scenes.Load("Default");
         PlayUntil(() => Scoreboard.PontuacaoDaJogada == 4);
@@ -257,6 +257,9 @@ public class JobTests
         Assert.Equal(water + 0.3125f, Agua_DefLev.Velocidade);
         Assert.Equal(sides - 0.0225f, PedrasLateral_DefLev.Velocidade);
         Assert.Equal(0, AceleradorInteligente.Conta5);
+        Scenes.Load("Default");
+        Scenes.Wait(1);
+        Assert.Equal(3.75f, Agua_DefLev.Velocidade);
     }
 
     [Fact]
