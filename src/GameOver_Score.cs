@@ -30,7 +30,7 @@ public class GameOver_Score : MonoBehaviour
             PontuacaoDaJogadaString = PontuacaoDaJogada.ToString();
         }
         // Found by name every frame; a missing object throws here.
-        TextMesh TextmeshMelhorPontuacao = GameObject.Find("Score").GetComponent<TextMesh>();//Pega o componente da scene pelo nome
-        TextmeshMelhorPontuacao.text = PontuacaoDaJogadaString; //atribui o texto no componente
+        TextMesh TextmeshPontuacaoDaJogada = GameObject.Find("Score").GetComponent<TextMesh>();//Pega o componente da scene pelo nome
+        TextmeshPontuacaoDaJogada.text = PontuacaoDaJogadaString; //atribui o texto no componente
     }
 }

@@ -29,8 +29,8 @@ public class GameOver_ScoreBg : MonoBehaviour
             PontuacaoDaJogadaString = PontuacaoDaJogada.ToString();
         }
         // Looked up by name every frame; renaming this object breaks the display.
-        TextMesh TextmeshMelhorPontuacao = GameObject.Find("ScoreBackground").GetComponent<TextMesh>();//Pega o componente da scene pelo nome
-        TextmeshMelhorPontuacao.text = PontuacaoDaJogadaString; //atribui o texto no componente
+        TextMesh TextmeshPontuacaoDaJogada = GameObject.Find("ScoreBackground").GetComponent<TextMesh>();//Pega o componente da scene pelo nome
+        TextmeshPontuacaoDaJogada.text = PontuacaoDaJogadaString; //atribui o texto no componente
 
     }
 }
