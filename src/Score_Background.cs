@@ -30,7 +30,7 @@ public class Score_Background : MonoBehaviour {
 			}
 
             if (PontuacaoDaJogada >= 0 && PontuacaoDaJogada <= 9) {
-                PontuacaoDaJogadaString = "0" + PontuacaoDaJogada.ToString(); ;
+                PontuacaoDaJogadaString = "0" + PontuacaoDaJogada.ToString();
             }
 
             if (PontuacaoDaJogada >= 10) {
