@@ -4,8 +4,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Right-hand control: the "x" key or a touch on this object holds Controlador.Direito while
-/// pressed.
+/// Right-hand control: the "x" key or a touch on this object sets Controlador.Direito, which asks
+/// Controlador for one lane move right.
 /// </summary>
 public class LadoDireito : MonoBehaviour
 {
@@ -33,8 +33,8 @@ public class LadoDireito : MonoBehaviour
                 Controlador.Direito = true;
             }
 
-            // Releasing the key clears the flag, so holding decides how long the right move is
-            // requested.
+            // Releasing the key clears a request that Controlador has not used yet; Controlador
+            // clears it itself once it has moved.
             if (Input.GetKeyUp("x")) // desapertar tecla  direito
             {
                 Controlador.Direito = false;
@@ -62,8 +62,8 @@ public class LadoDireito : MonoBehaviour
                                 Controlador.Direito = true;
                                 Debug.Log("Direito ativo");
                                 break;
-                            // The flag is cleared only on Ended; a touch that is cancelled or
-                            // slides off leaves it set.
+                            // Ended clears a request that is not used yet; a touch that slides
+                            // off has already made its one move.
                             case TouchPhase.Ended:
                                 Controlador.Direito = false;
                                 break;

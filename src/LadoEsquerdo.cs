@@ -4,8 +4,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Left-hand control: the "z" key or a touch on this object holds Controlador.Esquerdo while
-/// pressed.
+/// Left-hand control: the "z" key or a touch on this object sets Controlador.Esquerdo, which asks
+/// Controlador for one lane move left.
 /// </summary>
 public class LadoEsquerdo : MonoBehaviour
 {
@@ -61,7 +61,8 @@ public class LadoEsquerdo : MonoBehaviour
                                 Controlador.Esquerdo = true;
                                 Debug.Log("Esquerdo");
                                 break;
-                            // Only Ended clears the flag; a cancelled touch leaves it set.
+                            // Ended clears a request that is not used yet; Controlador clears it
+                            // itself once it has moved.
                             case TouchPhase.Ended:
                                 Controlador.Esquerdo = false;
                                 break;

@@ -43,9 +43,9 @@ public class ObstaculosEngine_DefLev : MonoBehaviour
             // Values from 0 up to 1 match no band and leave the lane flags as they were.
             if (Aleatorio >= 0)
             {
-                // From 1 to 30 the bands repeat six patterns in turn: centre, left, right, centre
-                // and left, left and right, centre and right. For example 14.3 falls in 14 to 15,
-                // which is left only.
+                // From 1 to 25 the bands repeat six patterns in turn: centre, left, right, centre
+                // and left, left and right, centre and right; from 25 on only the three two-lane
+                // patterns repeat. For example 14.3 falls in 14 to 15, which is left only.
                 if (Aleatorio >= 1 && Aleatorio < 2)
                 {
                     // Every pattern leaves at least one lane clear, since all three are never set
